@@ -72,7 +72,7 @@ namespace ValdeRo.Common
             XmlNodeList tileTextAttributes = tileXml.GetElementsByTagName("text");
             // Only the first text element of the template gets the text; any further text fields
             // stay empty.
-            tileTextAttributes.Item(0).AppendChild(tileXml.CreateTextNode(Text));
+            tileTextAttributes.Item(0)?.AppendChild(tileXml.CreateTextNode(Text));
 
             //Set the image
             XmlNodeList tileImageAttributes = tileXml.GetElementsByTagName("image");

@@ -1,6 +1,5 @@
 // Stand-in for the Windows Runtime's Windows.UI.Notifications, which only Windows has.
-// The Start screen that shows tiles is a host that is not here: the updater writes each
-// notification's XML to standard output, where the tile would show it.
+// The updater writes each notification's XML to standard output in place of the Start screen.
 using System;
 using Windows.Data.Xml.Dom;
 
@@ -10,16 +9,18 @@ namespace Windows.UI.Notifications
     {
         TileSquare150x150Text04,
         TileWide310x150ImageAndText01,
+        TileSquare150x150Image,
     }
 
     public static class TileUpdateManager
     {
-        // The template's tile XML, with an image element where its name shows one
+        // The template's tile XML, with image and text elements where its name shows them
         public static XmlDocument GetTemplateContent(TileTemplateType type)
         {
             string image = type.ToString().Contains("Image") ? "<image id=\"1\" src=\"\"/>" : "";
+            string text = type.ToString().Contains("Text") ? "<text id=\"1\"/>" : "";
             var content = new XmlDocument();
-            content.Document.LoadXml($"<tile><visual><binding template=\"{type}\">{image}<text id=\"1\"/></binding></visual></tile>");
+            content.Document.LoadXml($"<tile><visual><binding template=\"{type}\">{image}{text}</binding></visual></tile>");
             return content;
         }
 
@@ -41,10 +42,6 @@ namespace Windows.UI.Notifications
 
     public class TileUpdater
     {
-        internal TileUpdater()
-        {
-        }
-
         public void Update(TileNotification notification)
         {
             Console.WriteLine(notification.Content.Document.OuterXml);

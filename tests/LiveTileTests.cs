@@ -10,11 +10,11 @@ namespace ValdeRo.Common.Tests
     public class LiveTileTests
     {
         // Updates the tile and reads the one tile document that the updater writes
-        private static XElement[] UpdateBindings(string imageSource)
+        private static XElement[] UpdateBindings(string imageSource, TileTemplateType squareTemplate = TileTemplateType.TileSquare150x150Text04)
         {
             var output = new StringWriter();
             Console.SetOut(output);
-            var tile = new LiveTile(TileTemplateType.TileWide310x150ImageAndText01, TileTemplateType.TileSquare150x150Text04);
+            var tile = new LiveTile(TileTemplateType.TileWide310x150ImageAndText01, squareTemplate);
             tile.Text = "Gate closes at 9";
             tile.ImageSource = imageSource;
             tile.Update();
@@ -33,6 +33,7 @@ namespace ValdeRo.Common.Tests
             Assert.Equal("TileSquare150x150Text04", bindings[1].Attribute("template").Value);
             Assert.Equal("Gate closes at 9", bindings[1].Element("text").Value);
             Assert.Null(bindings[1].Element("image"));
+            Assert.Equal("a.png", UpdateBindings("a.png", TileTemplateType.TileSquare150x150Image)[1].Element("image").Attribute("src").Value);
         }
 
         [Fact]
